@@ -10,7 +10,7 @@ public class EgzDumani : MonoBehaviour
     ParticleSystem.MainModule mm;
     void Start()
     {
-        qq = GameObject.Find("YonetimMerkezi").GetComponent<qq>();
+        qq = GameObject.Find("AracOrganize").GetComponent<qq>();
         parSis = GetComponent<ParticleSystem>();
         mm = parSis.main;
     }

@@ -186,6 +186,9 @@ public class MenuYonet : MonoBehaviour {
 			CustomMenusuOlustur();
 			MesajMenuOlustur();
 			Invoke("oyunSaatiileri",6f);
+			// The truck is built once every Start has run, and the camera then goes to it.
+			Invoke("KapanisGibiAc",0.1f);
+			Invoke("camDisari",0.2f);
 		}
 	}
 	
@@ -728,8 +731,7 @@ public class MenuYonet : MonoBehaviour {
 	}
 	void istasyonYukDurumunuCekEt(){
 		yukSahasi = false;
-		// The last trailer index is not checked when deciding if cargo remains in the yard.
-		for(int a=0; a<dorSys-1; a++){
+		for(int a=0; a<dorSys; a++){
 			if(dorseler[a] > -1){yukSahasi=true;}
 		}
 		klavuzJoint.localPosition = -Vector3.up*500;

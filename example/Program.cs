@@ -1,0 +1,96 @@
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
+using System.Text.RegularExpressions;
+using UnityEngine;
+using UnityEngine.UI;
+
+/// <summary>
+/// The start: does the engine's part (loads scene 0, runs frames of 0.02 s) and takes typed commands,
+/// one a line; after each it prints every visible text that changed.
+/// </summary>
+public static class Program {
+	static readonly Dictionary<Text,string> gosterilen = new Dictionary<Text,string>();
+
+	public static void Main(){
+		Sahneler.Kaydet();
+		Motor.SahneYukle(0);
+		Motor.Kare();
+		Yazdir();
+		string satir;
+		while((satir = Console.ReadLine()) != null){
+			Komut(satir.Trim());
+			Yazdir();
+		}
+		// The engine saves the preferences when the program quits.
+		PlayerPrefs.Save();
+	}
+
+	/// <summary>
+	/// wait N | tap G | hold P N | drag X1 Y1 X2 Y2 N | key K N | tilt X | type T
+	/// </summary>
+	public static void Komut(string satir){
+		string[] p = satir.Split(' ',StringSplitOptions.RemoveEmptyEntries);
+		if(p.Length == 0){return;}
+		int Sayi(int i) => int.Parse(p[i],CultureInfo.InvariantCulture);
+		switch(p[0]){
+			case "wait": Motor.Kareler(Sayi(1)); break;
+			case "tap":
+				GameObject d = Gorunen<ClickEkle>(c => c.gNo == Sayi(1))?.gameObject ?? Gorunen<ButClick>(c => c.gNo == Sayi(1))?.gameObject;
+				if(d == null){Console.WriteLine("(no visible button " + p[1] + ")");return;}
+				Motor.Bas(d);Motor.Birak(d);Motor.Kare();
+				break;
+			case "hold":
+				PressEkle b = Gorunen<PressEkle>(c => c.pNo == Sayi(1));
+				if(b == null){Console.WriteLine("(no visible button " + p[1] + ")");return;}
+				Motor.Bas(b.gameObject);Motor.Kareler(Sayi(2));Motor.Birak(b.gameObject);
+				break;
+			case "drag":
+				int n = Math.Max(2,Sayi(5));
+				Vector2 a = new Vector2(Sayi(1),Sayi(2)), z = new Vector2(Sayi(3),Sayi(4));
+				for(int i=0; i<n; i++){
+					TouchPhase f = i == 0 ? TouchPhase.Began : i == n-1 ? TouchPhase.Ended : TouchPhase.Moved;
+					Motor.Dokun(new Touch{position = a + (z - a)*((float)i/(n-1)),phase = f,fingerId = 0});
+					Motor.Kare();
+				}
+				break;
+			case "key":
+				string tus = string.Join(" ",p.Skip(1).Take(p.Length-2));
+				Motor.Tus(tus,true);Motor.Kareler(Sayi(p.Length-1));Motor.Tus(tus,false);Motor.Kare();
+				break;
+			case "tilt": Motor.Egim(float.Parse(p[1],CultureInfo.InvariantCulture)); break;
+			case "type":
+				InputField g = Gorunen<InputField>(c => true);
+				if(g == null){Console.WriteLine("(no visible text field)");return;}
+				g.text = satir.Length > 5 ? satir.Substring(5) : string.Empty;
+				Motor.Kare();
+				break;
+			default: Console.WriteLine("wait N | tap G | hold P N | drag X1 Y1 X2 Y2 N | key K N | tilt X | type T"); break;
+		}
+	}
+
+	/// <summary>
+	/// On screen: active, its centre inside the 1280x800 screen around the canvas' centre, not shrunk away.
+	/// </summary>
+	public static bool Gorunur(Component c){
+		Vector3 k = c.transform.position;
+		return c.gameObject.activeInHierarchy && Mathf.Abs(k.x) <= 640 && Mathf.Abs(k.y) <= 400 && Mathf.Abs(c.transform.lossyScale.x) > 0.01f;
+	}
+	public static T Gorunen<T>(Func<T,bool> uyan) where T : Component => Motor.Bul<T>().FirstOrDefault(c => Gorunur(c) && uyan(c));
+
+	/// <summary>
+	/// The visible texts, rich text tags left out.
+	/// </summary>
+	public static List<string> Metinler(){
+		return Motor.Bul<Text>().Where(t => Gorunur(t) && t.text.Trim().Length > 0).Select(t => Regex.Replace(t.text,"<.*?>",string.Empty).Replace("\n"," / ")).ToList();
+	}
+	static void Yazdir(){
+		foreach(Text t in Motor.Bul<Text>()){
+			if(!Gorunur(t) || t.text.Trim().Length == 0){continue;}
+			if(gosterilen.TryGetValue(t,out string eski) && eski == t.text){continue;}
+			gosterilen[t] = t.text;
+			Console.WriteLine("  " + Regex.Replace(t.text,"<.*?>",string.Empty).Replace("\n"," / "));
+		}
+	}
+}
