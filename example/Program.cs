@@ -71,11 +71,12 @@ public static class Program {
 	}
 
 	/// <summary>
-	/// On screen: active, its centre inside the 1280x800 screen around the canvas' centre, not shrunk away.
+	/// On screen: active, not shrunk away, its rectangle reaching into the 1280x800 screen around the canvas' centre.
 	/// </summary>
 	public static bool Gorunur(Component c){
-		Vector3 k = c.transform.position;
-		return c.gameObject.activeInHierarchy && Mathf.Abs(k.x) <= 640 && Mathf.Abs(k.y) <= 400 && Mathf.Abs(c.transform.lossyScale.x) > 0.01f;
+		Vector3 k = c.transform.position, o = c.transform.lossyScale;
+		Vector2 y = c.transform is RectTransform r ? r.sizeDelta*0.5f : Vector2.zero;
+		return c.gameObject.activeInHierarchy && Mathf.Abs(o.x) > 0.01f && Mathf.Abs(k.x) - y.x*Mathf.Abs(o.x) < 640 && Mathf.Abs(k.y) - y.y*Mathf.Abs(o.y) < 400;
 	}
 	public static T Gorunen<T>(Func<T,bool> uyan) where T : Component => Motor.Bul<T>().FirstOrDefault(c => Gorunur(c) && uyan(c));
 

@@ -4,7 +4,7 @@ public class EgzDumani : MonoBehaviour
 {
     qq qq;
     public int dNo;
-    int ar;
+    int ar = -1;
     bool tek;
     ParticleSystem parSis;
     ParticleSystem.MainModule mm;
@@ -21,9 +21,9 @@ public class EgzDumani : MonoBehaviour
 
     private void FixedUpdate()
     {
-        // Re-runs placement whenever the active vehicle changes, including the first frame when ar
-        // starts at 0.
-        if (ar != qq.arac) { aktifAracaSet();}
+        // Re-runs placement whenever the active vehicle changes, including the first time, once
+        // its truck is built.
+        if (ar != qq.arac && GameObject.Find("Arac" + qq.arac)) { aktifAracaSet();}
         if (tek) { return; }
 
         if (qq.dmn > 1f) { dumanVer();}

@@ -1,5 +1,6 @@
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using Xunit;
@@ -39,4 +40,40 @@ public static class Oyun {
 	public static int Kayit(int n){PlayerPrefs.Yenile();return PlayerPrefs.GetInt("Kyt" + n);}
 	public static int Sahne => SceneManager.GetActiveScene().buildIndex;
 	public static qq Q => GameObject.Find("AracOrganize").GetComponent<qq>();
+	public static MenuYonet Menu => GameObject.Find("AracOrganize").GetComponent<MenuYonet>();
+	public static Transform Cekici => GameObject.Find("Cekici" + Q.arac).transform;
+	public static Transform Model => Cekici.GetChild(0);
+	public static Vector3 Merkez => GameObject.Find("YonetimMerkezi").transform.position;
+	/// <summary>A private field of one of the game's scripts.</summary>
+	public static T Alan<T>(object o, string ad) => (T)o.GetType().GetField(ad,BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
+
+	/// <summary>A later start in scene 1 with no cargo, the money and fuel given, and more keys.</summary>
+	public static void Sahne1(int para, int yakit, params (int n, int deger)[] kayit){
+		Basla(1,new[]{(10,1),(52,-1),(61,para),(62,yakit)}.Concat(kayit).GroupBy(k => k.Item1).Select(g => g.Last()).ToArray());
+		Motor.Kareler(20);
+	}
+	/// <summary>Drive (29) and wait until the engine runs.</summary>
+	public static void Sur(){
+		Komut("tap 29");
+		for(int i=0; i<200 && Q.start != 3; i++){Motor.Kare();}
+		Assert.Equal(3,Q.start);
+	}
+	/// <summary>Runs frames until the condition holds, at most n.</summary>
+	public static bool Bekle(System.Func<bool> kosul, int n = 3000){
+		for(int i=0; i<n && !kosul(); i++){Motor.Kare();}
+		return kosul();
+	}
+	/// <summary>Presses or releases a press-button (1 gas, 2 brake, 3 pump, 4 horn).</summary>
+	public static void Bas(int p, bool bas = true){
+		GameObject b = Program.Gorunen<PressEkle>(c => c.pNo == p).gameObject;
+		if(bas){Motor.Bas(b);}else{Motor.Birak(b);}
+	}
+	/// <summary>Holds a press-button (1 gas, 2 brake, 3 pump, 4 horn) for n frames.</summary>
+	public static void Tut(int p, int n) => Komut("hold " + p + " " + n);
+	/// <summary>Puts the truck at a map point (x, z), heading along the yaw.</summary>
+	public static void Tasi(Vector2 harita, float yaw){
+		Cekici.position = new Vector3(harita.x,0.2f,harita.y) + Merkez;
+		Cekici.eulerAngles = Vector3.up*yaw;
+		Cekici.GetComponent<Rigidbody>().velocity = Vector3.zero;
+	}
 }

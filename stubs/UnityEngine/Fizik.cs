@@ -163,7 +163,9 @@ namespace UnityEngine
 			float dt = Motor.Adim;
 			var govdeler = Motor.Bul<Rigidbody>().Where(r => !r.isKinematic).ToList();
 			var tekerler = Motor.Bul<WheelCollider>();
-			foreach (var rb in govdeler)
+			var eklemler = Motor.Bul<ConfigurableJoint>().Where(j => j.connectedBody && !j.connectedBody.isKinematic).ToList();
+			// A towed body goes where its joint puts it.
+			foreach (var rb in govdeler.Where(r => !eklemler.Any(j => j.connectedBody == r)))
 			{
 				rb.velocity = (rb.velocity + rb.kuvvet / rb.mass * dt) * Mathf.Clamp01(1 - rb.drag * dt);
 				var t = tekerler.Where(w => Govde(w) == rb).ToList();
@@ -172,8 +174,7 @@ namespace UnityEngine
 				rb.kuvvet = Vector3.zero;
 				rb.tork = Vector3.zero;
 			}
-			foreach (var cj in Motor.Bul<ConfigurableJoint>())
-				if (cj.connectedBody && !cj.connectedBody.isKinematic) Cek(cj, dt);
+			foreach (var cj in eklemler) Cek(cj, dt);
 			Carpismalar(govdeler);
 		}
 
