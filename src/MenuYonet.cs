@@ -186,9 +186,10 @@ public class MenuYonet : MonoBehaviour {
 			CustomMenusuOlustur();
 			MesajMenuOlustur();
 			Invoke("oyunSaatiileri",6f);
-			// The truck is built once every Start has run, and the camera then goes to it.
+			// The truck is built once every Start has run, and the camera goes to it after a saved
+			// trailer is coupled (dorseEkle clears the code).
 			Invoke("KapanisGibiAc",0.1f);
-			Invoke("camDisari",0.2f);
+			Invoke("camDisari",0.3f);
 		}
 	}
 	

@@ -70,6 +70,32 @@ public static class Oyun {
 	}
 	/// <summary>Holds a press-button (1 gas, 2 brake, 3 pump, 4 horn) for n frames.</summary>
 	public static void Tut(int p, int n) => Komut("hold " + p + " " + n);
+	/// <summary>
+	/// Takes the cargo of the n-th trailer in the yard of the spawn's city: 111, 47 n times, 46, then the truck
+	/// is put under the trailer's front at the guide.
+	/// </summary>
+	public static void YukAl(int n){
+		Sur();
+		Cekici.position = GameObject.Find("Slots").transform.parent.parent.position + Vector3.up*0.2f;
+		Assert.True(Bekle(() => Program.Gorunen<ClickEkle>(c => c.gNo == 111) != null,400));
+		Komut("tap 111","wait 20");
+		for(int i=0; i<n; i++){Komut("tap 47","wait 20");}
+		Komut("tap 46","wait 20");
+		Transform dorse = GameObject.Find("Dorse" + Q.drsId).transform;
+		Cekici.rotation = dorse.rotation;
+		Cekici.position = Q.dorBagPos + Cekici.forward + Vector3.up*(0.2f - Q.dorBagPos.y);
+		Assert.True(Bekle(() => Alan<int>(Menu,"yukNo") > -1,100));
+	}
+	/// <summary>Brings the loaded truck to the destination's yard and the trailer into the delivery slot.</summary>
+	public static void TeslimSlotunaGetir(){
+		Tasi(Menu.stationList[Alan<int>(Menu,"ytsNo")].pos,0);
+		Assert.True(Bekle(() => GameObject.Find("TeslimSlotu") != null,100));
+		Transform slot = GameObject.Find("TeslimSlotu").transform, dorse = GameObject.Find("DorseYuk").transform;
+		ConfigurableJoint cj = Cekici.GetComponent<ConfigurableJoint>();
+		dorse.rotation = Cekici.rotation = slot.rotation;
+		dorse.position = slot.position + Vector3.up*0.2f;
+		Cekici.position = dorse.position + slot.rotation*(cj.connectedAnchor - cj.anchor);
+	}
 	/// <summary>Puts the truck at a map point (x, z), heading along the yaw.</summary>
 	public static void Tasi(Vector2 harita, float yaw){
 		Cekici.position = new Vector3(harita.x,0.2f,harita.y) + Merkez;

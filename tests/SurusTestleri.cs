@@ -26,6 +26,7 @@ public class SurusTestleri {
 		Assert.NotNull(GameObject.Find("Cekici2"));
 		Assert.Equal(200,Oyun.Q.yakit,0);
 		Assert.True(GameObject.Find("DorseYuk").GetComponent<DorseYapilandirIslet>().dorseDr > 0);
+		Assert.Equal(1,Oyun.Q.camModu);
 		Oyun.Sur();
 		Oyun.Komut("tap 26","wait 60");
 		Assert.True(Oyun.Gorunur("İstanbul") && Oyun.Gorunur("Gıda") && Oyun.Gorunur("12 345 Tl"));
