@@ -1163,6 +1163,8 @@ public class MenuYonet : MonoBehaviour {
 		ofset.position = obj.position + obj.right*33.5f + obj.forward*(-6f+ff) + Vector3.up*0.2f;
 		ofset.eulerAngles = obj.eulerAngles + Vector3.up*74f;
 		Cekici.GetComponentInChildren<CustomPartsController>().kayitlariSifirla();
+		// The old truck stops at once, so the engine start below is left for the new one.
+		Cekici.GetComponent<AraciYapilandirIslet>().aktif = false;
 		Destroy(Cekici.gameObject);
 		obj = GameObject.Find("GlCekici" + alternatif).transform;
 		renkNo = obj.GetComponentInChildren<KamyonNitelikleri>().renkOku();
@@ -1249,13 +1251,13 @@ public class MenuYonet : MonoBehaviour {
 	void yakitAl(){
 		if(!pompa){yakitButTexturu(33);}//Basildigi onaylnir
 		if(qq.petrol == 2 && qq.yakit < yakDeposu){
-			// Each physics step adds 0.07 L while the pump is pressed; the tank is clamped
-			// afterwards, so one step can overshoot before the clamp.
+			// Each physics step adds 0.07 L while the pump is pressed; what overshoots the tank is
+			// clamped off and not counted.
 			alinanLt +=0.07f;qq.yakit += 0.07f;
 		}
 		ff = qq.yakit/yakDeposu;
 		yakitDurumu.GetComponent<Image>().fillAmount = 1f - ff;
-		if(qq.yakit > yakDeposu){qq.yakit = yakDeposu;}
+		if(qq.yakit > yakDeposu){alinanLt -= qq.yakit - yakDeposu;qq.yakit = yakDeposu;}
 		metinB.text = string.Empty+Mathf.Round(brFiyat*alinanLt*100)/100+"\n"+Mathf.Round(alinanLt*100)/100+"\n"+brFiyat;
 	}
 	void yakitButTexturu(int t){pompa = !pompa;yakitAlBut.GetComponent<RawImage>().texture = ico[t];}
