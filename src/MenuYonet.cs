@@ -829,7 +829,7 @@ public class MenuYonet : MonoBehaviour {
 		if(cusFiyati > 0){kazanc -= cusFiyati;
 		kaydet(61,kazanc);}
 		if(cusFiyati == -1){mesajMetni(10);}
-		if(cusNo > 2 && cusNo < 5){mesajMetni(11);}else{mesajMetni(6);}
+		else if(cusNo > 2 && cusNo < 5){mesajMetni(11);}else{mesajMetni(6);}
 		mesajButonlariSet(0,-60,false);
 		metinKonumu(40,-40,156,1);
 		mesajPenSet(7,0f,300f,500,220,4);
