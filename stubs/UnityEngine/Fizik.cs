@@ -84,7 +84,6 @@ namespace UnityEngine
 	public class Collision
 	{
 		public Transform transform { get; internal set; }
-		public GameObject gameObject => transform.gameObject;
 		public Vector3 relativeVelocity { get; internal set; }
 	}
 

@@ -12,7 +12,6 @@ namespace UnityEngine
 		Color[] pikseller;
 		public Texture2D(int width, int height) { this.width = width; this.height = height; pikseller = new Color[width * height]; }
 		public void SetPixel(int x, int y, Color c) { if (x >= 0 && y >= 0 && x < width && y < height) pikseller[y * width + x] = c; }
-		public Color GetPixel(int x, int y) => pikseller[y * width + x];
 		public void Apply(bool updateMipmaps) { }
 	}
 

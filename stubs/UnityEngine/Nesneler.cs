@@ -28,11 +28,6 @@ namespace UnityEngine
 		/// <summary>Destroyed at the end of the frame.</summary>
 		public static void Destroy(Object o) { if (!ReferenceEquals(o, null)) Motor.silinecekler.Add(o); }
 
-		public static T Instantiate<T>(T original) where T : Object
-		{
-			Transform k = KaynakTransform(original);
-			return Kopya(original, null, k.position, k.rotation, false);
-		}
 		public static T Instantiate<T>(T original, Transform parent) where T : Object
 		{
 			Transform k = KaynakTransform(original);
@@ -164,7 +159,6 @@ namespace UnityEngine
 		public string tag = "Untagged";
 		public Transform transform { get; private set; }
 
-		public GameObject() : this("New Game Object") { }
 		public GameObject(string name, params Type[] components)
 		{
 			this.name = name;
