@@ -11,7 +11,7 @@ using UnityEngine.UI;
 /// one a line; after each it prints every visible text that changed.
 /// </summary>
 public static class Program {
-	static readonly Dictionary<Text,string> gosterilen = new Dictionary<Text,string>();
+	static readonly Dictionary<Component,string> gosterilen = new Dictionary<Component,string>();
 
 	public static void Main(){
 		Sahneler.Kaydet();
@@ -81,17 +81,20 @@ public static class Program {
 	public static T Gorunen<T>(Func<T,bool> uyan) where T : Component => Motor.Bul<T>().FirstOrDefault(c => Gorunur(c) && uyan(c));
 
 	/// <summary>
-	/// The visible texts, rich text tags left out.
+	/// The visible texts and text fields, rich text tags left out.
 	/// </summary>
-	public static List<string> Metinler(){
-		return Motor.Bul<Text>().Where(t => Gorunur(t) && t.text.Trim().Length > 0).Select(t => Regex.Replace(t.text,"<.*?>",string.Empty).Replace("\n"," / ")).ToList();
+	static IEnumerable<(Component c, string metin)> Yazilar(){
+		foreach(Text t in Motor.Bul<Text>()){yield return (t,t.text);}
+		foreach(InputField f in Motor.Bul<InputField>()){yield return (f,f.text);}
 	}
+	public static List<string> Metinler() => Yazilar().Where(y => Gorunur(y.c) && y.metin.Trim().Length > 0).Select(y => Sade(y.metin)).ToList();
+	static string Sade(string t) => Regex.Replace(t,"<.*?>",string.Empty).Replace("\n"," / ");
 	static void Yazdir(){
-		foreach(Text t in Motor.Bul<Text>()){
-			if(!Gorunur(t) || t.text.Trim().Length == 0){continue;}
-			if(gosterilen.TryGetValue(t,out string eski) && eski == t.text){continue;}
-			gosterilen[t] = t.text;
-			Console.WriteLine("  " + Regex.Replace(t.text,"<.*?>",string.Empty).Replace("\n"," / "));
+		foreach(var (c,metin) in Yazilar()){
+			if(!Gorunur(c) || metin.Trim().Length == 0){continue;}
+			if(gosterilen.TryGetValue(c,out string eski) && eski == metin){continue;}
+			gosterilen[c] = metin;
+			Console.WriteLine("  " + Sade(metin));
 		}
 	}
 }
