@@ -40,8 +40,9 @@ public class SurusTestleri {
 		Assert.Equal(-124.2f,cekiciYeri.localPosition.x,1);
 		Assert.Equal(31.8f,cekiciYeri.localPosition.y,1);
 		Assert.Equal(261.4f,cekiciYeri.GetChild(0).localEulerAngles.z,1);
-		Vector2 istanbul = Oyun.Menu.stationList[33].pos;
-		Assert.True(Vector2.Distance(Oyun.Alan<Transform>(Oyun.Menu,"hedefiGosterBut").localPosition,new Vector2(-44131,18203)*0.0075f + new Vector2(0,-31)) < 1f);
+		// Istanbul's junction on the map picture (olcek 0.0075, shifted by -31).
+		Vector2 istanbul = GameObject.Find("YonetimMerkezi").GetComponent<Harita>().nodeList[33].pos*0.0075f + new Vector2(0,-31);
+		Assert.True(Vector2.Distance(Oyun.Alan<Transform>(Oyun.Menu,"hedefiGosterBut").localPosition,istanbul) < 1f);
 	}
 
 	[Fact]
