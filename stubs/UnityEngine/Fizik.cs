@@ -29,7 +29,7 @@ namespace UnityEngine
 	public class Collider : Component
 	{
 		bool acik = true;
-		public bool enabled { get => acik; set => acik = value; }
+		public bool enabled { get => acik; set { acik = value; Motor.surum++; } }
 	}
 
 	public class BoxCollider : Collider
