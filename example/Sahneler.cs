@@ -85,12 +85,13 @@ public static class Sahneler {
 		Nesne("car",null,Vector3.up*0.2f,Type.EmptyTypes).transform.eulerAngles = Vector3.up*yolAcisi;
 		Nesne("Zemin",null,Vector3.down*0.5f,typeof(BoxCollider)).GetComponent<BoxCollider>().size = new Vector3(400000f,1f,400000f);
 
-		// Along the road ahead: the yard on the right at 60, the fuel station at 200, the showroom at 350.
+		// Along the road ahead: the yard on the right at 60, the fuel station at 200 (its exit at 280), the showroom at 350.
 		Transform yol = Nesne("Yol",null,Vector3.zero,Type.EmptyTypes).transform;
 		yol.eulerAngles = Vector3.up*yolAcisi;
 		GameObject petrol = Nesne("Petrol",yol,new Vector3(2f,1.5f,200f),typeof(BoxCollider),typeof(PetroleGirildi));
 		petrol.GetComponent<BoxCollider>().size = new Vector3(8f,3f,2f);
 		petrol.GetComponent<PetroleGirildi>().dizelFiyat = 6.4f;
+		Nesne("PetrolCikisi",yol,new Vector3(2f,1.5f,280f),typeof(BoxCollider),typeof(PetroldenCikildi)).GetComponent<BoxCollider>().size = new Vector3(8f,3f,2f);
 		Nesne("GaleriGirisi",yol,new Vector3(2f,1.5f,350f),typeof(BoxCollider),typeof(GaleriyeGirildi)).GetComponent<BoxCollider>().size = new Vector3(8f,3f,2f);
 		Transform galeri = Nesne("Showroom",yol,new Vector3(25f,0f,380f),Type.EmptyTypes).transform;
 		for(int i=0; i<5; i++){Nesne("Stand" + i,galeri,Vector3.right*9f*i);}

@@ -48,6 +48,26 @@ public class ServisTestleri {
 	}
 
 	[Fact]
+	public void PetroldenOdemedenCikilincaOdenirGaleriAcilir(){
+		Oyun.Sahne1(300000,100);
+		Oyun.Sur();
+		Oyun.Komut("hold 1 1500","hold 2 300");
+		Assert.True(Oyun.Gorunur("0 / 0 / 6.4"));
+		Oyun.Komut("hold 3 100","hold 1 1500","hold 2 300","wait 100");
+		// The exit charges the 7 L once and closes the fuel menu.
+		Assert.Equal(300000 - 44,Oyun.Kayit(61));
+		Assert.Equal(0,Oyun.Q.petrol);
+		Assert.False(Oyun.Gorunur("6.4"));
+		Assert.NotNull(Program.Gorunen<ClickEkle>(c => c.gNo == 21));
+		Assert.True(Oyun.Gorunur("Galeriyi Gez"));
+		Oyun.Komut("tap 109","wait 60","tap 46","wait 40","tap 109","wait 40");
+		Assert.True(Oyun.Gorunur("Onaylıyor musunuz?"));
+		int fiyat = Oyun.Alan<int>(Oyun.Menu,"arFiyati");
+		Oyun.Komut("tap 109","wait 40");
+		Assert.Equal(300000 - 44 + 171000 - fiyat,Oyun.Kayit(61));
+	}
+
+	[Fact]
 	public void GalerideCekiciAlinir(){
 		Oyun.Sahne1(500000,300,(65,5000),(66,1000),(52,0),(51,0),(54,5),(55,33));
 		PlayerPrefs.SetInt("Cus0",1);
