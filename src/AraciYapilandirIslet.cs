@@ -903,9 +903,8 @@ public class AraciYapilandirIslet : MonoBehaviour {
 		kornaSesi.pitch=2;
 	}
 	/// <summary>
-	/// Cuts a mono clip of sesSuresi seconds starting at startZam. Both are first clamped to fit
-	/// inside the source clip, and a source with more than one channel is read as interleaved
-	/// samples.
+	/// Cuts a clip of sesSuresi seconds starting at startZam, with the source's channels. Both are
+	/// first clamped to fit inside the source clip.
 	/// </summary>
 	AudioClip sesBolumuYukle(string pat){
 		AudioClip loadedClip =Resources.Load(pat) as AudioClip;
@@ -916,8 +915,8 @@ public class AraciYapilandirIslet : MonoBehaviour {
 		if(startZam<0){startZam=0;}
 		int frek=loadedClip.frequency;
 		int uzunluk=(int)(frek*sesSuresi);
-		AudioClip subclip =AudioClip.Create("SesParcasi",uzunluk,1,frek,false);
-		float[] data = new float[uzunluk];
+		AudioClip subclip =AudioClip.Create("SesParcasi",uzunluk,loadedClip.channels,frek,false);
+		float[] data = new float[uzunluk*loadedClip.channels];
 		loadedClip.GetData(data,(int)(frek*startZam));
 		subclip.SetData(data,0);
 		return subclip;

@@ -565,7 +565,7 @@ public class MenuYonet : MonoBehaviour {
 			// moved more than 1 unit.
 			if(msf < 2 && tesSlotu){klavuzuYerineAl();}
 		}else{
-			if(yukSahasi){yukSecButonuGoster(true);
+			if(yukSahasi && System.Array.Exists(dorseler,d => d > -1)){yukSecButonuGoster(true);
 			}else{yukSecButonuGoster(false);}
 		}
 		yukBilgisiSet();
@@ -1168,13 +1168,15 @@ public class MenuYonet : MonoBehaviour {
 		Destroy(Cekici.gameObject);
 		obj = GameObject.Find("GlCekici" + alternatif).transform;
 		renkNo = obj.GetComponentInChildren<KamyonNitelikleri>().renkOku();
+		yakDeposu = obj.GetComponentInChildren<KamyonNitelikleri>().yakitDepo;
 		sKayit(70,renkNo);
 		kazanc += mevArcDegeri; kazanc -= arFiyati;sKayit(61,kazanc);
 		qq.arac = galCekNo[alternatif];sKayit(50,qq.arac);
 		sycMs = 1000;
 		// Distance of the sold truck is folded into key 66 so total km stays correct while key 65
-		// restarts for the new truck.
-		int mesafe = oku(65) + oku(66);
+		// restarts for the new truck, whose trade-in value is then the formula's cap, 95% of its price.
+		int mesafe = (int)topMt + oku(66);
+		topMt = 0;mevArcDegeri = (int)(arFiyati*0.95f);
 		sKayit(65,0);sKayit(66,mesafe);
 		PlayerPrefs.Save();
 		// The new truck is built after a short delay, and the game screen is restored just after
@@ -1193,8 +1195,8 @@ public class MenuYonet : MonoBehaviour {
 		if(alternatif < 0){alternatif = dorSys-1;}
 		qq.drsId = alternatif;
 		drsTipId = dorseler[alternatif];
-		// Skips taken trailers in the direction of travel; d 0 becomes +1. If every trailer is
-		// taken, this recursion never ends.
+		// Skips taken trailers in the direction of travel; d 0 becomes +1. The choose button is
+		// offered only while one is left, so this recursion ends.
 		if(drsTipId < 0){if(d == 0){d = 1;}alterYukGoster(d);return;}
 		obj = GameObject.Find("Dorse" + alternatif).transform;
 		yukDatasi(obj,tesYeri[alternatif]);
@@ -1322,7 +1324,8 @@ public class MenuYonet : MonoBehaviour {
 	}
 	void msjAnimas1(){
 		if(sycMs < 1000){
-			// Short messages (numbers below 5) skip straight to the hold-and-close phase.
+			// The showroom dialogs (numbers below 5) hold at 990, short of the closing phase, until
+			// they are answered or closed.
 			if(msjNo < 5){sycMs = 990;}
 			bSet(1.1f);
 			mnMesaj.localPosition *= 0.84f;
@@ -2466,9 +2469,8 @@ public class MenuYonet : MonoBehaviour {
 		if(gyr){return;}
 		if(!dirBegin){
 			ff = 0.03f;
-			// The return-to-center rate is 0.08 at center, 0.03 at full right and 0.13 at full
-			// left, since dirDeg is used with its sign.
-			ff += 0.05f-0.05f*(dirDeg/maxAci);
+			// The return-to-center rate is 0.08 at center and 0.03 at full lock on either side.
+			ff += 0.05f-0.05f*Mathf.Abs(dirDeg/maxAci);
 			dirDeg = Mathf.LerpUnclamped(dirDeg,0f,ff);
 			qq.cr2 = dirDeg/maxAci;
 		}

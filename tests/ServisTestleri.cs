@@ -69,7 +69,7 @@ public class ServisTestleri {
 
 	[Fact]
 	public void GalerideCekiciAlinir(){
-		Oyun.Sahne1(500000,300,(65,5000),(66,1000),(52,0),(51,0),(54,5),(55,33));
+		Oyun.Sahne1(500000,300,(50,1),(65,5000),(66,1000),(52,0),(51,0),(54,5),(55,33));
 		PlayerPrefs.SetInt("Cus0",1);
 		Oyun.Sur();
 		Gir("GaleriGirisi");
@@ -84,7 +84,7 @@ public class ServisTestleri {
 		Oyun.Komut("tap 46","wait 40");
 		Assert.True(Oyun.Gorunur("Yeni Çekici Al"));
 		Oyun.Komut("tap 109","wait 40","tap 109","wait 40");
-		Assert.Equal(500000 + 171000 - fiyat,Oyun.Kayit(61));
+		Assert.Equal(500000 + 228000 - fiyat,Oyun.Kayit(61));
 		Assert.Equal(yeni,Oyun.Kayit(50));
 		Assert.Equal(0,Oyun.Kayit(65));
 		Assert.Equal(6000,Oyun.Kayit(66));
@@ -92,9 +92,14 @@ public class ServisTestleri {
 		Assert.NotNull(GameObject.Find("Cekici" + yeni));
 		Assert.Equal("DorseYuk",GameObject.Find("Cekici" + yeni).GetComponent<ConfigurableJoint>().connectedBody.name);
 		Assert.Equal(12,Oyun.Q.ekrNo);
+		// The new truck's own tank and trade-in value; its distance starts from 0.
+		Assert.Equal(Oyun.Model.GetComponent<KamyonNitelikleri>().yakitDepo,Oyun.Alan<int>(Oyun.Menu,"yakDeposu"));
+		Assert.Equal((int)(fiyat*0.95f),Oyun.Alan<int>(Oyun.Menu,"mevArcDegeri"));
 		Oyun.Sur();
 		Oyun.Tut(1,300);
 		Assert.True(Oyun.Q.hiz > 5);
+		Oyun.Komut("tap 21");
+		Assert.InRange(Oyun.Kayit(65),1,1000);
 		Assert.Empty(Motor.Hatalar);
 	}
 

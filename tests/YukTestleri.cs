@@ -50,6 +50,19 @@ public class YukTestleri {
 	}
 
 	[Fact]
+	public void SahadaDorseKalmayincaYukSecilmez(){
+		Oyun.Sahne1(20000,300);
+		Oyun.Komut("wait 50");
+		int[] dorseler = Oyun.Alan<int[]>(Oyun.Menu,"dorseler");
+		for(int i=1; i<dorseler.Length; i++){dorseler[i] = -1;}
+		Oyun.YukAl(0);
+		Oyun.Komut("tap 21","wait 5","tap 28","wait 30","tap 109","wait 200","tap 29","wait 300");
+		Assert.Equal(-1,Oyun.Kayit(52));
+		System.Console.Error.WriteLine("DBG " + Oyun.Q.ekrNo + " " + Oyun.Alan<bool>(Oyun.Menu,"yukSahasi") + " " + Vector3.Distance(GameObject.Find("Slots").transform.position,Oyun.Q.dorsePos) + " " + string.Join(",",Program.Metinler()) + " " + Oyun.Alan<Transform>(Oyun.Menu,"yukSecBut").gameObject.activeInHierarchy);
+		Assert.Null(Program.Gorunen<ClickEkle>(c => c.gNo == 111));
+	}
+
+	[Fact]
 	public void KavsaktaOkHedefeGidenYoluGosterir(){
 		// From Edirne to Ankara: Thrace is left through Istanbul and Kocaeli (node 40).
 		Oyun.Sahne1(20000,300,(52,0),(51,0),(54,21),(55,5));
