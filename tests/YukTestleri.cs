@@ -58,7 +58,6 @@ public class YukTestleri {
 		Oyun.YukAl(0);
 		Oyun.Komut("tap 21","wait 5","tap 28","wait 30","tap 109","wait 200","tap 29","wait 300");
 		Assert.Equal(-1,Oyun.Kayit(52));
-		System.Console.Error.WriteLine("DBG " + Oyun.Q.ekrNo + " " + Oyun.Alan<bool>(Oyun.Menu,"yukSahasi") + " " + Vector3.Distance(GameObject.Find("Slots").transform.position,Oyun.Q.dorsePos) + " " + string.Join(",",Program.Metinler()) + " " + Oyun.Alan<Transform>(Oyun.Menu,"yukSecBut").gameObject.activeInHierarchy);
 		Assert.Null(Program.Gorunen<ClickEkle>(c => c.gNo == 111));
 	}
 
