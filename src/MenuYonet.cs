@@ -1165,6 +1165,8 @@ public class MenuYonet : MonoBehaviour {
 		Cekici.GetComponentInChildren<CustomPartsController>().kayitlariSifirla();
 		// The old truck stops at once, so the engine start below is left for the new one.
 		Cekici.GetComponent<AraciYapilandirIslet>().aktif = false;
+		// Its mirror textures are assets, not children, so they are freed with it.
+		Destroy(ayna1.GetChild(0).GetComponent<Camera>().targetTexture);Destroy(ayna2.GetChild(0).GetComponent<Camera>().targetTexture);
 		Destroy(Cekici.gameObject);
 		obj = GameObject.Find("GlCekici" + alternatif).transform;
 		renkNo = obj.GetComponentInChildren<KamyonNitelikleri>().renkOku();
