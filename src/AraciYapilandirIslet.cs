@@ -202,7 +202,7 @@ public class AraciYapilandirIslet : MonoBehaviour {
 			// degrees so they face outward.
 			if(i%2>0){
 				for(int k=0;k<Mesh[i].childCount;k++){
-					Mesh[i].GetChild(k).transform.RotateAround(Mesh[i].position,Mesh[i].up,180);
+					Mesh[i].GetChild(k).RotateAround(Mesh[i].position,Mesh[i].up,180);
 				}
 			}
 
@@ -769,7 +769,7 @@ public class AraciYapilandirIslet : MonoBehaviour {
 		dors.tag="Cars";
 		dors.name = "DorseYuk";dors.transform.SetParent(null);
 		dors.GetComponent<DorseYapilandirIslet>().dorseDr=20;
-		Transform ayak =dors.transform.GetChild(0).Find("Ayak").transform;
+		Transform ayak =dors.transform.GetChild(0).Find("Ayak");
 		ayak.localEulerAngles=new Vector3(0,90,80);
 		ayak.GetComponent<BoxCollider>().enabled=false;
 		// The trailer is turned to match the tractor while the joint attaches, then its own
@@ -810,7 +810,7 @@ public class AraciYapilandirIslet : MonoBehaviour {
 		cj.connectedBody.GetComponent<Rigidbody>().isKinematic=true;
 		cj.connectedBody.transform.SetParent(GameObject.Find("Slots").transform);
 		cj.connectedBody.GetComponent<DorseYapilandirIslet>().dorseDr=0;
-		Transform ayak =cj.connectedBody.transform.GetChild(0).Find("Ayak").transform;
+		Transform ayak =cj.connectedBody.transform.GetChild(0).Find("Ayak");
 		ayak.GetComponent<BoxCollider>().enabled=true;
 		ayak.localEulerAngles=new Vector3(0,90,0);
 		cj.connectedBody = null;

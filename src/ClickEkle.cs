@@ -28,10 +28,10 @@ public class ClickEkle : MonoBehaviour,IPointerDownHandler
                 // Renamed before this button takes the name, so the next Find does not return the
                 // stale one.
                 oldTop.name = "abc";
-                oldTop.transform.GetComponent<RawImage>().color = Color.white;
+                oldTop.GetComponent<RawImage>().color = Color.white;
             }
             transform.name = "SeciliButon";
-            transform.GetComponent<RawImage>().color = new Color(.7f, 1f, .7f);
+            GetComponent<RawImage>().color = new Color(.7f, 1f, .7f);
         }
     }
 }

@@ -444,7 +444,7 @@ public class MenuYonet : MonoBehaviour {
 		if(qq.ekrNo < 12){aracYeriTeslimYeriGoster();}
 	}
 	void aynalariOlustur(){
-		Transform ay = Cekici.GetChild(0).Find("Ayna1").transform;
+		Transform ay = Cekici.GetChild(0).Find("Ayna1");
 		ayna1 = Instantiate(mirror,Cekici);
 		ayna1.localScale = ay.localScale;
 		ayna1.localPosition = ay.localPosition;
@@ -455,7 +455,7 @@ public class MenuYonet : MonoBehaviour {
 		RenderTexture rt = new RenderTexture((int)Mathf.Abs(ff*rr*ayna1.localScale.x/ayna1.localScale.y),ff,8);
 		ayna1.GetChild(0).GetComponent<Camera>().targetTexture = rt;
 		ayna1.GetComponent<Renderer>().material.mainTexture = rt;
-		ay = Cekici.GetChild(0).Find("Ayna2").transform;
+		ay = Cekici.GetChild(0).Find("Ayna2");
 		ayna2 = Instantiate(mirror,Cekici);
 		ayna2.localScale = ay.localScale;
 		ayna2.localPosition = ay.localPosition;
@@ -1013,7 +1013,7 @@ public class MenuYonet : MonoBehaviour {
 		if(GameObject.Find("SeciliButon")){
 			GameObject obj = GameObject.Find("SeciliButon");
 			obj.name = "abc";
-			obj.transform.GetComponent<RawImage>().color = Color.white;
+			obj.GetComponent<RawImage>().color = Color.white;
 		}
 	}
 	/***********************************************/
@@ -1236,7 +1236,7 @@ public class MenuYonet : MonoBehaviour {
 		yakitAlBut.localPosition = new Vector3(0,-100,0);
 		onayBut.gameObject.SetActive(true);
 		onayBut.localPosition = new Vector3(170,180,0);
-		metinB.font=(Font)Resources.Load<Font>("Font/Digit");
+		metinB.font=Resources.Load<Font>("Font/Digit");
 		metinB.fontSize = 43;
 		metinA.text = string.Empty;
 		metinB.text = "0\n0\n"+brFiyat;
@@ -1511,7 +1511,7 @@ public class MenuYonet : MonoBehaviour {
 		for(int i=1; i<12; i++){
 			buttonEkle(ff,(int)(cap*1.27f),cap,39+i,70+i,string.Empty);
 			objPos(-600+i*100,0);//Parca Numarasi
-			obj.gameObject.GetComponent<ClickEkle>().tip = 1;
+			obj.GetComponent<ClickEkle>().tip = 1;
 		}
 		cusUst.gameObject.SetActive(false);
 		mnCustom.gameObject.SetActive(false);
@@ -1833,7 +1833,7 @@ public class MenuYonet : MonoBehaviour {
 		}
 		for(int i=0; i<slotSys; i++){
 			if(yukSlotlari[i] == 20){
-				tesSlotu = slots.GetChild(i).transform;
+				tesSlotu = slots.GetChild(i);
 				tesSlotu.name = "TeslimSlotu";
 				teslimAcisi = tesSlotu.eulerAngles.y;
 				klavuz.eulerAngles = tesSlotu.eulerAngles;
@@ -2285,7 +2285,7 @@ public class MenuYonet : MonoBehaviour {
 		Text txt = obj.GetComponentInChildren<Text>();
 		txt.transform.localPosition = new Vector3(x,y,0);txt.color = col;
 		if(fs>0){txt.fontSize = fs;}
-		if(fnt != string.Empty){txt.font=(Font)Resources.Load<Font>(fnt);}
+		if(fnt != string.Empty){txt.font=Resources.Load<Font>(fnt);}
 	}
 	void textEkle(Transform pr, int x, int y, int w, int h){
 		obj = Instantiate(textt, Vector3.zero, Quaternion.identity, pr);
@@ -2329,7 +2329,7 @@ public class MenuYonet : MonoBehaviour {
 		if(fs>0){t.fontSize = fs;}
 		t.color = cl;
 		if(fnt != string.Empty){
-		t.font=(Font)Resources.Load<Font>(fnt);}//Resources Path
+		t.font=Resources.Load<Font>(fnt);}//Resources Path
 	}
 	void labelTx(string ad, string tx){
 		objem(ad);

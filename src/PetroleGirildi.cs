@@ -6,7 +6,7 @@ public class PetroleGirildi : MonoBehaviour
 
     private void OnCollisionEnter(Collision coll)
     {
-        MenuYonet mn = GameObject.Find("AracOrganize").transform.GetComponent<MenuYonet>();
+        MenuYonet mn = GameObject.Find("AracOrganize").GetComponent<MenuYonet>();
         mn.petrolMenuIste(dizelFiyat);
         // Disabled after the first hit so the station fires once.
         gameObject.GetComponent<BoxCollider>().enabled = false;
